@@ -40,23 +40,21 @@ namespace LUVQ
 
                 //u', v'
                 double denominator = x + 15 * y + 3 * z;
-                double uu = 4 * x / denominator;
-                double vv = 9 * y / denominator;
+                double uPrime = 4 * x / denominator;
+                double vPrime = 9 * y / denominator;
 
                 //L
                 y = y / 100.0;
                 y = y > 0.008856 ? Math.Pow(y, 0.333333) : 7.787 * y + 0.13793103448275862;
                 y = 116 * y - 16;
-                double lU = uu;
-                double lV = vv;
                 // The (l, u, v) constructor inverts this with the same two offsets, so they must
                 // stay equal.
-                uu = 13 * y * (uu - 0.19783982482140774);
-                vv = 13 * y * (vv - 0.4683363029324097);
                 // The setters clamp L, U and V, but UL and VL keep the unclamped values.
-                L = y; U = uu; V = vv;
-                UL = lU;
-                VL = lV;
+                L = y;
+                U = 13 * y * (uPrime - 0.19783982482140774);
+                V = 13 * y * (vPrime - 0.4683363029324097);
+                UL = uPrime;
+                VL = vPrime;
                 this.rgb = rgbColor;
                 converted = true;
             }
@@ -77,9 +75,9 @@ namespace LUVQ
             // RGB is then computed on first read and cached.
             converted = false;
         }
-        public LUVColor(double l, double u, double v, double ul, double uv)
+        public LUVColor(double l, double u, double v, double ul, double vl)
         {
-            L = l; U = u; V = v; UL = ul; VL = uv;
+            L = l; U = u; V = v; UL = ul; VL = vl;
             converted = false;
         }
 
