@@ -190,14 +190,14 @@ namespace LUVQ
                     double g = X * -0.9692660 + Y * 1.8760108 + Z * 0.0415560;
                     double b = X * 0.0556434 - Y * 0.2040259 + Z * 1.0572252;
 
-                    r = (r > 0.0031308 ? 1.055000 * Math.Pow(r, 1.000000 / 2.400000) - 0.055000 : 12.920000 * r);
-                    g = (g > 0.0031308 ? 1.055000 * Math.Pow(g, 1.000000 / 2.400000) - 0.055000 : 12.920000 * g);
-                    b = (b > 0.0031308 ? 1.055000 * Math.Pow(b, 1.000000 / 2.400000) - 0.055000 : 12.920000 * b);
+                    r = (r > 0.0031308 ? 1.055 * Math.Pow(r, 1 / 2.4) - 0.055 : 12.92 * r);
+                    g = (g > 0.0031308 ? 1.055 * Math.Pow(g, 1 / 2.4) - 0.055 : 12.92 * g);
+                    b = (b > 0.0031308 ? 1.055 * Math.Pow(b, 1 / 2.4) - 0.055 : 12.92 * b);
 
                     // Clamping keeps each channel within 0..255 after scaling.
-                    r = Math.Min(1f, Math.Max(0, r));
-                    g = Math.Min(1f, Math.Max(0, g));
-                    b = Math.Min(1f, Math.Max(0, b));
+                    r = Math.Min(1, Math.Max(0, r));
+                    g = Math.Min(1, Math.Max(0, g));
+                    b = Math.Min(1, Math.Max(0, b));
                     try
                     {
                         // Convert.ToInt32 rounds half to even. Non-finite channels, such as those
