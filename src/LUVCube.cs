@@ -40,12 +40,9 @@ namespace LUVQ
         }
         public List<LUVColor> sort()
         {
-            List<double> l = new List<double>();
-            List<double> u = new List<double>();
-            List<double> v = new List<double>();
-            l = luvCube.Select(o => Math.Round(o.L)).Distinct().ToList();
-            u = luvCube.Select(o => Math.Round(o.U)).Distinct().ToList();
-            v = luvCube.Select(o => Math.Round(o.V)).Distinct().ToList();
+            List<double> l = luvCube.Select(o => Math.Round(o.L)).Distinct().ToList();
+            List<double> u = luvCube.Select(o => Math.Round(o.U)).Distinct().ToList();
+            List<double> v = luvCube.Select(o => Math.Round(o.V)).Distinct().ToList();
             // Each weight is the count of distinct rounded values divided by the channel's range
             // width (100, 354, 262).
             double weightL = (double)l.Count / 100;
