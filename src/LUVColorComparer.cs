@@ -9,8 +9,8 @@ namespace LUVQ
         /// </summary>
         public bool Equals(LUVColor colorA, LUVColor colorB)
         {
-            return colorA.L == colorB.L &
-                colorA.U == colorB.U &
+            return colorA.L == colorB.L &&
+                colorA.U == colorB.U &&
                 colorA.V == colorB.V;
         }
         public int GetHashCode(LUVColor obj)
