@@ -50,8 +50,8 @@ namespace LUVQ
         {
             using (FormQuantization window = new FormQuantization(this))
             {
-                window.TrackValue = level;
-                window.CheckBox = preview;
+                window.Level = level;
+                window.Preview = preview;
                 // Set keeps the quantized image; Reset, or closing the window, shows the original.
                 if (window.ShowDialog(this) == DialogResult.OK && quantized != null) pictureBox1.Image = quantized;
                 else pictureBox1.Image = original;

@@ -20,7 +20,7 @@ namespace LUVQ
             trackBar1.Maximum = quantLevels.Length - 1;
         }
 
-        public int TrackValue
+        public int Level
         {
             get { return quantLevels[trackBar1.Value]; }
             set {
@@ -87,7 +87,7 @@ namespace LUVQ
         {
             form.quantizationControl(checkBox1.Checked);
         }
-        public bool CheckBox
+        public bool Preview
         {
             get { return checkBox1.Checked; }
             set { checkBox1.Checked = value; }

@@ -70,7 +70,7 @@ namespace LUVQ.Tests
             inDialog(window =>
             {
                 type(window, "100");
-                Assert.Equal(128, window.TrackValue);
+                Assert.Equal(128, window.Level);
                 Assert.InRange(colours(shown), 65, 128);
                 click(window, "setButton");
             });
@@ -84,9 +84,9 @@ namespace LUVQ.Tests
             inDialog(window =>
             {
                 type(window, "4");
-                window.CheckBox = false;
+                window.Preview = false;
                 Assert.Same(original, shown);
-                window.CheckBox = true;
+                window.Preview = true;
                 Assert.InRange(colours(shown), 2, 4);
                 click(window, "setButton");
             });
@@ -105,7 +105,7 @@ namespace LUVQ.Tests
             Assert.Same(original, shown);
             inDialog(window =>
             {
-                Assert.Equal(4, window.TrackValue);
+                Assert.Equal(4, window.Level);
                 click(window, "setButton");
             });
             Assert.InRange(colours(shown), 2, 4);
